@@ -52,16 +52,7 @@ public class Jogo : MonoBehaviour
 		{
 			if(Random.Range(0, 100) > 98 || i == 0)
 			{
-				bolasInseridas++;
-				
-				// The timer is an int in tempoMin..tempoMin+4, since the int Range excludes its
-				// maximum. The position is 0..699 by 0..399 so an 89-pixel ball stays inside the
-				// 800x500 area.
-				ballsC[i] = new Bola(true, Random.Range(tempoMin, tempoMin + 5), Random.Range(0, 6), true, new Rect(Random.Range(0, largura - 100), Random.Range(0, altura - 100), 89, 89));
-				checkLocal1(ballsC[i]);
-				// The partner copies the timer and colour so both balls of a pair match.
-				ballsP[i] = new Bola(true, ballsC[i].tempo, ballsC[i].tipo, false, new Rect(Random.Range(0, largura - 100), Random.Range(0, altura - 100), 89, 89));
-				checkLocal2(ballsP[i]);
+				NovoPar();
 			}
 			else
 			{
@@ -78,14 +69,31 @@ public class Jogo : MonoBehaviour
 		}
 	}
 	
+	/// <summary>
+	/// Builds a new pair in slot i (the field, which checkLocal1 and checkLocal2 skip).
+	/// </summary>
+	void NovoPar()
+	{
+		bolasInseridas++;
+		
+		// The timer is an int in tempoMin..tempoMin+4, since the int Range excludes its
+		// maximum. The position is 0..699 by 0..399 so an 89-pixel ball stays inside the
+		// 800x500 area.
+		ballsC[i] = new Bola(true, Random.Range(tempoMin, tempoMin + 5), Random.Range(0, 6), true, new Rect(Random.Range(0, largura - 100), Random.Range(0, altura - 100), 89, 89));
+		checkLocal1(ballsC[i]);
+		// The partner copies the timer and colour so both balls of a pair match.
+		ballsP[i] = new Bola(true, ballsC[i].tempo, ballsC[i].tipo, false, new Rect(Random.Range(0, largura - 100), Random.Range(0, altura - 100), 89, 89));
+		checkLocal2(ballsP[i]);
+	}
+	
 	public void Update()
 	{
 		if(Controller.tela == "Jogo" && Controller.telaAux == "None")
 		{
 			tempo = (int)(Time.time);
 			tempoString = cronometro + "";
-			// Inicializa runs only on the first Update spent on the game screen, because nothing
-			// here sets inicializa back to true.
+			// Inicializa runs on the first Update of each round: the end of a round sets
+			// inicializa back to true.
 			if(inicializa)
 			{
 				Inicializa();
@@ -104,6 +112,131 @@ public class Jogo : MonoBehaviour
 				if(tempoMin < 2) { tempoMin = 2; }
 				cont = 0;
 			}
+			
+			// Each second the clock grows by one and every live pair's timer falls by one.
+			if(tempo > tempoAnterior)
+			{
+				tempoAnterior = tempo;
+				cronometro++;
+				for(i = 0; i < 100; i++)
+				{
+					if(ballsC[i].ativo && ballsC[i].morreu == false)
+					{
+						ballsC[i].tempo--;
+						ballsP[i].tempo--;
+						ballsC[i].AtualizaTempo();
+						ballsP[i].AtualizaTempo();
+						if(ballsC[i].tempo == 0) { fimJogo = true; }
+					}
+				}
+			}
+			
+			if(fimJogo)
+			{
+				Controller.lastTime = (int)cronometro;
+				Controller.tela = "Final";
+				Controller.wait = 4;
+				inicializa = true;
+				fimJogo = false;
+			}
+		}
+	}
+	
+	public void OnGUI()
+	{
+		if(Controller.tela == "Jogo" && !inicializa)
+		{
+			GUI.matrix = Controller.guiMatrix;
+			
+			for(i = 0; i < 100; i++)
+			{
+				if(ballsC[i].ativo && ballsC[i].morreu == false)
+				{
+					nadaTela = false;
+					qtdAtivos++;
+				}
+				Desenha(ballsC[i]);
+				Desenha(ballsP[i]);
+			}
+			
+			if(Controller.telaAux == "None")
+			{
+				// A press on a live filled ball picks it up; it follows the pointer, centred on
+				// it, while the button is held.
+				for(i = 0; i < 100; i++)
+				{
+					if(Input.GetMouseButtonDown(0) && ballsP[i].ativo && ballsP[i].morreu == false && ballsP[i].rect.Contains(Event.current.mousePosition))
+					{
+						ballsP[i].follow = true;
+						break;
+					}
+				}
+				for(i = 0; i < 100; i++)
+				{
+					if(ballsP[i].follow)
+					{
+						ballsP[i].rect.x = Event.current.mousePosition.x - ballsP[i].rect.width/2;
+						ballsP[i].rect.y = Event.current.mousePosition.y - ballsP[i].rect.height/2;
+						if(Input.GetMouseButtonUp(0))
+						{
+							// Dropped with its centre on its partner, both burst; elsewhere it goes back.
+							ballsP[i].follow = false;
+							if(ballsC[i].rect.Contains(Event.current.mousePosition))
+							{
+								ballsC[i].Morreu();
+								ballsP[i].Morreu();
+							}
+							else
+							{
+								ballsP[i].rect = ballsP[i].rectInicial;
+							}
+						}
+					}
+				}
+				
+				// A new pair goes into the first free slot when the field is empty, and at
+				// random otherwise, more often as probabilidade grows.
+				if(nadaTela || Random.Range(0, 1000) < probabilidade)
+				{
+					for(i = 0; i < 100; i++)
+					{
+						if(!ballsC[i].ativo)
+						{
+							NovoPar();
+							break;
+						}
+					}
+				}
+			}
+			
+			if(placaScore == null) { placaScore = (Texture)Resources.Load("placaScore"); }
+			GUI.DrawTexture(new Rect(40, 505, 250, 80), placaScore);
+			for(i = 0; i < tempoString.Length; i++)
+			{
+				GUI.DrawTexture(rectCronometro[i], Controller.tempoAmarelo[tempoString[i] - '0']);
+			}
+		}
+	}
+	
+	/// <summary>
+	/// Draws a live ball with its digit, or the particles of a ball that burst. A burst lasts until
+	/// tempoMorte reaches 0, which frees the ball's slot.
+	/// </summary>
+	void Desenha(Bola bola)
+	{
+		if(bola.ativo && bola.morreu)
+		{
+			for(j = 0; j < 10; j++)
+			{
+				GUI.DrawTexture(bola.particulas[j], bola.imgBolinha);
+			}
+			bola.AtualizaParticula();
+			if(bola.tempoMorte <= 0) { bola.ativo = false; }
+		}
+		else if(bola.ativo)
+		{
+			GUI.DrawTexture(bola.rect, bola.img);
+			GUI.DrawTexture(bola.rect, bola.imgTempo);
 		}
 	}
 	
