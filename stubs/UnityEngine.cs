@@ -85,16 +85,6 @@ namespace UnityEngine
 		{
 			return new Matrix4x4 { m00 = s.x, m11 = s.y, m03 = pos.x, m13 = pos.y };
 		}
-
-		public Matrix4x4 inverse
-		{
-			get { return new Matrix4x4 { m00 = 1 / m00, m11 = 1 / m11, m03 = -m03 / m00, m13 = -m13 / m11 }; }
-		}
-
-		public Vector3 MultiplyPoint3x4(Vector3 point)
-		{
-			return new Vector3(m00 * point.x + m03, m11 * point.y + m13, point.z);
-		}
 	}
 
 	public static class GUI
@@ -109,8 +99,7 @@ namespace UnityEngine
 
 		public static void DrawTexture(Rect position, Texture image)
 		{
-			Vector3 canto = matrix.MultiplyPoint3x4(new Vector3(position.x, position.y, 0));
-			desenhos.Add((image.name, new Rect(canto.x, canto.y, position.width * matrix.m00, position.height * matrix.m11)));
+			desenhos.Add((image.name, new Rect(matrix.m00 * position.x + matrix.m03, matrix.m11 * position.y + matrix.m13, matrix.m00 * position.width, matrix.m11 * position.height)));
 		}
 	}
 
@@ -123,11 +112,7 @@ namespace UnityEngine
 		/// </summary>
 		public Vector2 mousePosition
 		{
-			get
-			{
-				Vector3 ponto = GUI.matrix.inverse.MultiplyPoint3x4(new Vector3(Input.posicao.x, Input.posicao.y, 0));
-				return new Vector2(ponto.x, ponto.y);
-			}
+			get { return new Vector2((Input.posicao.x - GUI.matrix.m03) / GUI.matrix.m00, (Input.posicao.y - GUI.matrix.m13) / GUI.matrix.m11); }
 		}
 	}
 
