@@ -20,9 +20,9 @@ public class TelaLogo : MonoBehaviour
 	{
 		if(Controller.tela == "TelaLogo")
 		{
-			// tempo grows by 10 per second, so the splash switches to the menu after about 10
-			// seconds.
-			tempo += 10 * Time.deltaTime;
+			// tempo grows by 10 per second, once a frame on the Repaint pass, so the splash
+			// switches to the menu after about 10 seconds.
+			if(Event.current.type == EventType.Repaint) { tempo += 10 * Time.deltaTime; }
 			
 			if(tempo > 100) { Controller.tela = "MenuInicial"; }
 			

@@ -1,6 +1,7 @@
 // Stand-in for the Unity player, part of the engine stand-in (see UnityEngine.cs): it builds the
-// scene, sends Start once and then, every frame of 1/60 s, Update and OnGUI to each component, and
-// turns typed commands into frames of input. The tests build the same scene through this class.
+// scene, sends Start once and then, every frame of 1/60 s, Update and the Layout and Repaint OnGUI
+// passes to each component, and turns typed commands into frames of input. The tests build the
+// same scene through this class.
 using System;
 using System.Globalization;
 using System.IO;
@@ -49,9 +50,15 @@ public class Jogador
 		Input.soltou = soltou;
 		Input.escape = escape;
 		Envia("Update");
-		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(1, 1, 1));
-		GUI.desenhos.Clear();
-		Envia("OnGUI");
+		// As in Unity, OnGUI runs more than once a frame: a Layout pass, then the Repaint pass
+		// whose draws are the ones kept.
+		foreach (EventType tipo in new[] { EventType.Layout, EventType.Repaint })
+		{
+			Event.current.type = tipo;
+			GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(1, 1, 1));
+			GUI.desenhos.Clear();
+			Envia("OnGUI");
+		}
 	}
 
 	/// <summary>

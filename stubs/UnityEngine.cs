@@ -103,9 +103,14 @@ namespace UnityEngine
 		}
 	}
 
+	public enum EventType { Layout, Repaint }
+
 	public class Event
 	{
 		public static readonly Event current = new Event();
+
+		/// <summary>Set by the player before each OnGUI pass of a frame.</summary>
+		public EventType type;
 
 		/// <summary>
 		/// The pointer in GUI units: its screen position through the inverse of GUI.matrix.
