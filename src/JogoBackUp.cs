@@ -1,7 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// Same as Jogo, so the same rules apply. Keep the slot pairing and the order of i and j identical.
+/// An older copy of Jogo that the scene leaves out: it fills the slots and raises the difficulty as
+/// Jogo does, but has no countdown and draws nothing. Keep the slot pairing and the order of i and j
+/// identical.
 /// </summary>
 [System.Serializable]
 public class JogoBackUp : MonoBehaviour
